@@ -85,6 +85,12 @@ namespace WelraVan
             }
         }
 
+        event __xnTimer_OnTimerEventHandler __xnTimer_Event.OnTimer
+        {
+            add { this.add_OnTimer(value); }
+            remove { this.remove_OnTimer(value); }
+        }
+
         public __xnTimer_EventProvider(object ObjectWithEvents)
         {
             this.m_ConnectionPointContainer = (IConnectionPointContainer)ObjectWithEvents;
