@@ -1,6 +1,7 @@
 namespace Example
 {
     using System;
+    using NorvoRa;
     using Stubs;
     using WelraVan;
 
@@ -40,6 +41,12 @@ namespace Example
             timerEvents.OnTimer -= first;
             Console.WriteLine("First handler removed");
             timer.Raise<__xnTimer>(source => source.OnTimer());
+
+            XnComponent errors = new XnComponent(typeof(__xnErrors));
+            __xnErrors_Event errorEvents = errors.Events<__xnErrors_Event>();
+            errorEvents.OnError += (number, description, source, helpFile, helpContext, lastDllError) =>
+                Console.WriteLine("OnError: " + number + " " + description + " in " + source + ", help " + helpFile + "#" + helpContext + ", last DLL error " + lastDllError);
+            errors.Raise<__xnErrors>(source => source.OnError(11, "Division by zero", "Module1.Calculate", "errors.chm", 1000011, 0));
         }
     }
 }

@@ -78,6 +78,10 @@ using System;
 				System.Threading.Monitor.Exit(this);
 			}
 		}
+		event NorvoRa.__xnErrors_OnErrorEventHandler __xnErrors_Event.OnError {
+			add { add_OnError(value); }
+			remove { remove_OnError(value); }
+		}
 		#endregion
 		#endregion
 		/// <summary>
@@ -87,6 +91,25 @@ using System;
 		public __xnErrors_EventProvider(object objIn) {
 			// objIn object may be a .Net coclass, a native COM object, or an IDispatch of the COM object to advise to.
 			m_ConnectionPointContainer=(System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)objIn;
+		}
+		/// <summary>
+		/// Unadvises every sink still advised and releases the connection point, as remove_OnError
+		/// does after the last sink; the next add re-runs Init.
+		/// </summary>
+		void Finalize() {
+			System.Threading.Monitor.Enter(this);
+			try {
+				if (m_ConnectionPoint!=null) {
+					foreach (NorvoRa.__xnErrors_SinkHelper tmpSinkHelper in m_aEventSinkHelpers) {
+						m_ConnectionPoint.Unadvise(tmpSinkHelper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint=null;
+					m_aEventSinkHelpers=null;
+				}
+			} finally {
+				System.Threading.Monitor.Exit(this);
+			}
 		}
 		public void Dispose() {
 			Finalize();

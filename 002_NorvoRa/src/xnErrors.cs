@@ -29,6 +29,12 @@ namespace NorvoRa {
 		iErrAsk,
 	}
 	/// <summary>
+	/// Coclass interface: a caller's new xnErrors() creates an xnErrorsClass.
+	/// </summary>
+	[ComImport, Guid("45F56611-D999-49E7-91AE-2F042017F778"), CoClass(typeof(xnErrorsClass))]
+	public interface xnErrors: _xnErrors, __xnErrors_Event {
+	}
+	/// <summary>
 	/// Hidden interface carrying the property members; no InterfaceType is given, so it is treated
 	/// as dual by default.
 	/// </summary>

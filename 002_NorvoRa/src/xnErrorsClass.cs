@@ -26,5 +26,6 @@ namespace NorvoRa {
 		/// </summary>
 		[DispId(0x6003001C)]
 		public virtual extern void Finalize();
+		public virtual extern event __xnErrors_OnErrorEventHandler OnError;
 	}
 }
