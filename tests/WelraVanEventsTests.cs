@@ -1,5 +1,6 @@
 namespace Tests
 {
+    using System;
     using System.Collections.Generic;
     using Stubs;
     using WelraVan;
@@ -47,6 +48,23 @@ namespace Tests
             Assert.Equal(20, wParam);
             Assert.Equal(30, lParam);
             Assert.True(cancel);
+        }
+
+        [Fact]
+        public void DisposeOfTheDialogProviderUnadvisesEverySink()
+        {
+            XnComponent component = new XnComponent(typeof(__xnDialogs));
+            __xnDialogs_Event events = component.Events<__xnDialogs_Event>();
+            int calls = 0;
+            events.InitDialog += hDlg => calls++;
+            events.DialogClose += () => calls++;
+
+            // ReleaseComObject, after the unadvising, is served only by Windows COM.
+            Assert.Throws<PlatformNotSupportedException>(() => ((IDisposable)events).Dispose());
+            component.Raise<__xnDialogs>(source => source.InitDialog(1));
+            component.Raise<__xnDialogs>(source => source.DialogClose());
+
+            Assert.Equal(0, calls);
         }
 
         [Fact]

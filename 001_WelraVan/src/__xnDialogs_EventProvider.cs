@@ -402,10 +402,25 @@ namespace WelraVan
         }
 
         /// <summary>
-        /// Only suppresses finalization. Any connections still open are left advised.
+        /// Ends every connection still open, as the last removal does, then suppresses finalization.
         /// </summary>
         public void Dispose()
         {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_aEventSinkHelpers != null)
+                {
+                    for (int count = this.m_aEventSinkHelpers.Count; count > 0; count--)
+                    {
+                        this.UnadviseSink(0, (__xnDialogs_SinkHelper)this.m_aEventSinkHelpers[0], count);
+                    }
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
 
