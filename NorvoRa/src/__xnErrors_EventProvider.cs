@@ -15,13 +15,11 @@ using System;
 		/// clears both the connection point and the sink list.
 		/// </summary>
 		private void Init() {
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint=null;
 			// Must match the Guid on __xnErrors, otherwise FindConnectionPoint finds no source for
 			// these events.
 			Guid tmpIID=new Guid("D08B20D4-A485-42AC-9DC2-8FB60E753E48");
 			// Find the connection point for the __xnErrors source interface
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID,out tmpConnectionPoint);
-			m_ConnectionPoint=(System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmpConnectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID,out m_ConnectionPoint);
 			m_aEventSinkHelpers =new ArrayList();
 		}
 		// methods that are called to 'add' or 'remove' a sinkhelper with it current event delegate
@@ -34,11 +32,9 @@ using System;
 					Init();
 				}
 				NorvoRa.__xnErrors_SinkHelper tmpSinkHelper= new NorvoRa.__xnErrors_SinkHelper();
-				int tmpCookie=0;
 				// Advise comes before the sink is stored: if it throws, nothing is added to the
 				// list and the lock is still released.
-				m_ConnectionPoint.Advise(tmpSinkHelper,out tmpCookie);
-				tmpSinkHelper.m_dwCookie = tmpCookie;
+				m_ConnectionPoint.Advise(tmpSinkHelper,out tmpSinkHelper.m_dwCookie);
 				tmpSinkHelper.m_OnErrorDelegate = newHandler;
 				m_aEventSinkHelpers.Add(tmpSinkHelper);
 			} finally {

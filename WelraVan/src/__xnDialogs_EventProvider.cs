@@ -19,10 +19,8 @@ namespace WelraVan
         /// </summary>
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
             Guid eventsGuid = new Guid(new byte[] {233, 56, 61, 3, 228, 110, 143, 67, 152, 3, 89, 213, 169, 40, 88, 89});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            this.m_ConnectionPoint = connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -37,9 +35,7 @@ namespace WelraVan
                 this.Init();
             }
             __xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-            int cookie = 0;
-            this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-            sinkHelper.m_dwCookie = cookie;
+            this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
             return sinkHelper;
         }
 

@@ -15,10 +15,8 @@ namespace WelraVan
     {
         private void Init()
         {
-            IConnectionPoint connectionPoint = null;
             Guid eventsGuid = new Guid(new byte[] {205, 14, 7, 139, 51, 214, 158, 79, 139, 233, 83, 45, 96, 9, 32, 65});
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            this.m_ConnectionPoint = connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -34,10 +32,8 @@ namespace WelraVan
                     this.Init();
                 }
                 __xnTimer_SinkHelper sinkHelper = new __xnTimer_SinkHelper();
-                int cookie = 0;
                 // If Advise throws, the helper is never added to the list.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnTimerDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
